@@ -1,0 +1,8 @@
+using System;
+
+[Serializable]
+public class PersistentObjectBaseData
+{
+	public int diamonds;
+	public bool analyticsUserType;
+}
