@@ -48,8 +48,8 @@ public class DataManager : BaseDataManager {
 			int starTotal = 0;
 			for (int i = 0; i < totalLevels; i++)
 			{
-				// Stars count only for unlocked levels.
-				if (persistentObject.unlockLevels[i])
+				// Stars count for every playable level, the first one included.
+				if (isLevelActive(i / levelsPerPack, i % levelsPerPack))
 					starTotal += persistentObject.starsLevels[i];
 			}
 			return starTotal;
@@ -107,8 +107,8 @@ public class DataManager : BaseDataManager {
 	
 	public void setLastLevel()
 	{
-		// Only the highest active pack is searched, from its last level down; if none of its
-		// levels is active, the current pack and level stay unchanged.
+		// The active packs are searched from the highest, each from its last level down; the first
+		// active level found becomes the current one.
 		for (int i = maxPacks - 1; i >= 0; i--)
 		{
 			if (isPackActive(i))
@@ -119,10 +119,9 @@ public class DataManager : BaseDataManager {
 					{
 						currentPack = i;
 						currentLevel = j;
-						break;
+						return;
 					}
 				}
-				break;
 			}
 		}
 	}

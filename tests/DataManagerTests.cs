@@ -60,6 +60,24 @@ public class DataManagerTests {
 	}
 
 	[Fact]
+	public void setLastLevelFindsTheHighestActiveLevelBelowTheLastPack()
+	{
+		DataManager data = newDataManager();
+		data.unlockLevel(0, 5);
+		data.unlockLevel(1, 3);
+		data.setLastLevel();
+		Assert.Equal((1, 3), (data.currentPack, data.currentLevel));
+	}
+
+	[Fact]
+	public void totalStarsIncludesTheFirstLevel()
+	{
+		DataManager data = newDataManager();
+		data.levelComplete(3);
+		Assert.Equal(3, data.totalStars);
+	}
+
+	[Fact]
 	public void resetProgressLocksLevelsAgain()
 	{
 		DataManager data = newDataManager();
