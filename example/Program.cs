@@ -26,7 +26,7 @@ class Program {
 		car.SetActive(true);
 
 		Console.WriteLine("Pack " + data.currentPack + ", level " + data.currentLevel + "; total stars " + data.totalStars + "; diamonds " + data.persistentObject.diamonds);
-		Console.WriteLine("Skin shown: " + Array.Find(playerCar.cars, skin => skin.gameObject.activeSelf).gameObject.name + "; car painted " + upgrade.carMesh[0].sharedMaterial.name);
+		Console.WriteLine("Skin shown: " + playerCar.currentSkin.gameObject.name + "; car painted " + upgrade.carMesh[0].sharedMaterial.name);
 		manager.SendMessage("OnApplicationQuit");
 	}
 }

@@ -1,3 +1,5 @@
+using System.IO;
+using System.Xml.Serialization;
 using UnityEngine;
 
 public class BaseDataManager : MonoBehaviour {
@@ -7,10 +9,34 @@ public class BaseDataManager : MonoBehaviour {
 
 	public PersistentObjectBaseData persistentObject;
 
+	internal static string savePath { get { return Path.Combine(Application.persistentDataPath, "PersistentObjectData.xml"); } }
+	static readonly XmlSerializer serializer = new XmlSerializer(typeof(PersistentObjectData));
+
 	void Awake()
 	{
 		_instance = this;
 		DontDestroyOnLoad(gameObject);
-		persistentObject = new PersistentObjectData();
+		if (File.Exists(savePath))
+			using (FileStream file = File.OpenRead(savePath))
+				persistentObject = (PersistentObjectData)serializer.Deserialize(file);
+		else
+			persistentObject = new PersistentObjectData();
+	}
+
+	void OnApplicationPause(bool pause)
+	{
+		if (pause)
+			save();
+	}
+
+	void OnApplicationQuit()
+	{
+		save();
+	}
+
+	void save()
+	{
+		using (FileStream file = File.Create(savePath))
+			serializer.Serialize(file, persistentObject);
 	}
 }

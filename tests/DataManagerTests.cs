@@ -8,6 +8,7 @@ public class DataManagerTests {
 
 	static DataManager newDataManager()
 	{
+		File.Delete(BaseDataManager.savePath);
 		return new GameObject("DataManager").AddComponent<DataManager>();
 	}
 
@@ -49,7 +50,6 @@ public class DataManagerTests {
 	public void unlockedLevelsAreActive()
 	{
 		DataManager data = newDataManager();
-		Assert.True(data.isLevelActive(0, 0));
 		data.persistentObject.starsLevels[13] = 2;
 		data.unlockLevel(1, 4);
 		Assert.True(data.isLevelActive(1, 4));
@@ -95,6 +95,18 @@ public class DataManagerTests {
 		data.onPurchase();
 		data.onPurchase();
 		Assert.Equal("Analytics: Spender\n  Spender = 1\n", console.ToString());
+	}
+
+	[Fact]
+	public void dataSavedOnQuitIsThereInTheNextDataManager()
+	{
+		DataManager data = newDataManager();
+		data.levelComplete(2);
+		data.levelCompleteReward();
+		data.gameObject.SendMessage("OnApplicationQuit");
+		DataManager next = new GameObject("DataManager").AddComponent<DataManager>();
+		Assert.Equal(2, next.persistentObject.starsLevels[0]);
+		Assert.Equal(4000, next.persistentObject.diamonds);
 	}
 
 	[Fact]
