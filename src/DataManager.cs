@@ -102,7 +102,7 @@ public class DataManager : BaseDataManager {
 	public bool isLevelActive(int pack, int level)
 	{
 		// The first level of the first pack is always playable, whatever its unlock flag holds.
-		return (pack == 0 && level == 0) || persistentObject.unlockLevels[pack * 9 + level];
+		return (pack == 0 && level == 0) || persistentObject.unlockLevels[pack * levelsPerPack + level];
 	}
 	
 	public void setLastLevel()
@@ -155,8 +155,8 @@ public class DataManager : BaseDataManager {
 	public void unlockLevel(int pack, int level)
 	{
 		// Unlocking also clears that level's stars.
-		persistentObject.starsLevels[pack * 9 + level] = 0;
-		persistentObject.unlockLevels[pack * 9 + level] = true;
+		persistentObject.starsLevels[pack * levelsPerPack + level] = 0;
+		persistentObject.unlockLevels[pack * levelsPerPack + level] = true;
 	}
 
 	//For debug purpose
