@@ -26,7 +26,7 @@ public class DataManager : BaseDataManager {
 		get { return globalMaxPacks; }
 	}
 	public int totalLevels { get { return maxPacks * levelsPerPack; } }
-	public PersistentObjectData persistentObject { get { return base.persistentObject as PersistentObjectData; } }
+	public new PersistentObjectData persistentObject { get { return base.persistentObject as PersistentObjectData; } }
 	public int maxHealth { get { return 3; } }
 
 	//Level with packs excluded, is the main index for all methods related to the level
