@@ -9,7 +9,7 @@ public class PersistentObjectData : PersistentObjectBaseData
 	/// <summary>
 	/// Indexed by the flat level index from currentLevelNormal.
 	/// </summary>
-	public int[] starsLevels = new int[27+1];
+	public int[] starsLevels = new int[DataManager.globablTotalLevels + 1];
 	public int[] carColor = new int[10];
 	public int[] globalUpgradeLevel = new int[20];
 	public int maxUpgrades = 1;
@@ -24,5 +24,5 @@ public class PersistentObjectData : PersistentObjectBaseData
 		isRewardChecked = new bool[28];
 		boughtCars = new bool[30];
 	}
-	public bool[] isRewardChecked = new bool[27+1];
+	public bool[] isRewardChecked = new bool[DataManager.globablTotalLevels + 1];
 }
